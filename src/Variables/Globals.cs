@@ -8,7 +8,7 @@ namespace XboxUserInterface.Variables
     public static class Globals
     {
         private static List<KeyMap> schemes_ = new List<KeyMap>();
-        private static Hashtable _currentScheme = new Hashtable();
+        private static Hashtable _activeKeys = new Hashtable();
 
         public static KeyMap Active
         {
@@ -35,16 +35,16 @@ namespace XboxUserInterface.Variables
         public static Hashtable setActiveKeys()
         {
             //Overrides the existing hashtable entirely.
-            _currentScheme.Clear();
+            _activeKeys.Clear();
 
             foreach (Key key in Active.Keys)
-                _currentScheme.Add(key.GamePadKey, key.KeyCode);
+                _activeKeys.Add(key.GamePadKey, key.KeyCode);
 
-            return _currentScheme;
+            return _activeKeys;
         }
 
 
-        public static Hashtable ActiveKeys { get { return _currentScheme; }}
+        public static Hashtable ActiveKeys { get { return _activeKeys; }}
 
         public static List<KeyMap> Schemes { get { return schemes_; } set { schemes_ = value; } }
     }
